@@ -1,7 +1,4 @@
 using Autodesk.Revit.DB;
-using Autodesk.Revit.Exceptions;
-
-using exUI;
 
 
 namespace TelnoFen.Revit.Extentions.VB

@@ -1,16 +1,10 @@
 using System;
 using System.IO;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Mechanical;
-using Autodesk.Revit.DB.Plumbing;
-using Autodesk.Revit.Exceptions;
 using Autodesk.Revit.UI;
 using TelnoFen.Common;
-using TelnoFen.Revit.UnitUtilities;
 using TelnoFen.ElementExtentions;
 using TelnoFen.ElementUtils;
-using TelnoFen.GlobalConstants;
-using TelnoFen.MepUtils;
 
 namespace TelnoFen.Revit.Extentions.VB;
 

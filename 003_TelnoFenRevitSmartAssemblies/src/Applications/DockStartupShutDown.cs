@@ -1,5 +1,6 @@
 using Autodesk.Revit.UI;
 using Ac.Mui;
+using TelnoFen.Revit.Documentation;
 using TelnoFen.Revit.Extentions.Utilities;
 using TelnoFen.Revit.FramingDimensioning.ClassLibrary.Forms.MainMenu;
 using TelnoFen.Revit.FramingDimensioning.DataAccess.Repositories;

@@ -1,4 +1,5 @@
 using Ac.Mui;
+using TelnoFen.Revit.Documentation;
 using TelnoFen.Revit.Extentions.Common.Controls.SortGrids;
 using TelnoFen.Revit.SmartAssemblies.Commands;
 using TelnoFen.Revit.SmartAssemblies.Menu;

@@ -213,12 +213,11 @@ public class DocableAppLauncher : MarshalByRefObject, IDocableMenuCreator
         var about = new DockableMenuItem(typeof(cAbout).FullName,
             Localization.GetString("cAbout"), currentAssembly, typeof(cAbout).FullName, Resources.icon_16x16_about);
 
-        // This group is filled but never added to docableMenu.MenuGroups, so Help and About do not
-        // appear in the returned menu.
         DocableMenuGroup helpGroup = new();
         helpGroup.Definition.Text = Localization.GetString("labelHelp");
         helpGroup.MenuItems.Add(help);
         helpGroup.MenuItems.Add(about);
+        docableMenu.MenuGroups.Add(helpGroup);
 
         return docableMenu;
     }

@@ -2,7 +2,6 @@ namespace TelnoFen.Revit.FramingDimensioning.BusinessLogic.Measure
 {
     using System.Collections.Generic;
     using TelnoFen.Geometry.Extensions;
-    using TelnoFen.Revit.ElementExtensions.ReferenceExtensions;
     using TelnoFen.Revit.FramingDimensioning.BusinessLogic.Measure.Enums;
     using Autodesk.Revit.DB;
 

@@ -194,8 +194,7 @@ namespace TelnoFen.Revit.Documentation.UI.ViewModels
             {
                 ManageAssembliesAsyncVM managementVM = new(uiApp);
                 #pragma warning disable IDE0059
-                // MyOpenAsyncView has to be assigned before this runs; the constructor never sets
-                // it.
+                // MyOpenAsyncView is set by the creator of this view model.
                 Result c = MyOpenAsyncView.Start(uiApp, managementVM);
                 #pragma warning restore IDE0059
             }
@@ -231,7 +230,7 @@ namespace TelnoFen.Revit.Documentation.UI.ViewModels
         }
         public void Disassemble(UIApplication uiApp)
         {
-            new cDisassemble().StartExecute(uiApp);
+            new cDissasemble().StartExecute(uiApp);
         }
 
         public void OpenSheetForSelectedAssembly(UIApplication uiApp)

@@ -3,7 +3,6 @@ using TelnoFen.Common.Excecutors.Implementations;
 using TelnoFen.Common.UI;
 using TelnoFen.Revit.Documentation.Core;
 using TelnoFen.Revit.FramingDimensioning.Common.Executors;
-using TelnoFen.Revit.FramingDimensioning.Common.Executors.Extensions;
 using TelnoFen.Revit.FramingDimensioning.Plugin.Providers;
 using TelnoFen.Revit.SmartTags.Commands.LinkedFiles;
 using TelnoFen.Wpf.Controls.CustomControls.ToolTips;

@@ -1,0 +1,5 @@
+namespace TelnoFen.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
+
+public interface ICutsPrecollector
+{
+}

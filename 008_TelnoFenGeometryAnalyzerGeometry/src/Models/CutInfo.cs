@@ -1,0 +1,5 @@
+namespace TelnoFen.GeometryAnalyzer.Models;
+
+public class CutInfo
+{
+}

@@ -1,0 +1,5 @@
+namespace TelnoFen.Revit.FramingDimensioning.BusinessLogic.Factories.Helpers;
+
+public class ElementOrLinkedElement
+{
+}

@@ -1,0 +1,5 @@
+namespace TelnoFen.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.CutParser.Model;
+
+public class DimensionInfo
+{
+}

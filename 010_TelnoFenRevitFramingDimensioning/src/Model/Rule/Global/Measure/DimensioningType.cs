@@ -1,0 +1,5 @@
+namespace TelnoFen.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure;
+
+public enum DimensioningType
+{
+}

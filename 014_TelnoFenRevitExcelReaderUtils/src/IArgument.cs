@@ -1,0 +1,5 @@
+namespace TelnoFen.Revit.ExcelReader.Utils {
+    internal interface IArgument<T> {
+        T Value { get; }
+    }
+}

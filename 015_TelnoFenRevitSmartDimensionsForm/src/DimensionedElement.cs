@@ -1,0 +1,5 @@
+namespace TelnoFen.Revit.SmartDimensions.Forms;
+
+public class DimensionedElement
+{
+}

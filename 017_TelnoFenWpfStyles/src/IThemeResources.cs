@@ -1,0 +1,5 @@
+namespace TelnoFen.Wpf.Styles;
+
+internal interface IThemeResources
+{
+}

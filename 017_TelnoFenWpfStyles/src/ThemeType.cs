@@ -1,0 +1,7 @@
+namespace TelnoFen.Wpf.Styles;
+
+internal enum ThemeType
+{
+    Light,
+    Dark
+}

@@ -1,0 +1,5 @@
+namespace TelnoFen.Revit.InsertExtensions.Model;
+
+public class ElementHost
+{
+}
