@@ -15,16 +15,19 @@ var manifest = XElement.Load(manifestPath).Element("AddIn");
 var addInAssembly = Assembly.LoadFrom(Path.Combine(Path.GetDirectoryName(manifestPath), manifest.Element("Assembly").Value));
 var application = new UIControlledApplication(new AddInId(new Guid(manifest.Element("AddInId").Value)));
 var uiApp = new UIApplication(new UIDocument(new Document("Project1")));
-// The user's part: each message box that opens is printed and answered with its first button.
-Application.Idle += (_, _) =>
+// The user's part, where there is a display for message boxes: each one that opens is printed and closed.
+if (Environment.GetEnvironmentVariable("DISPLAY") != null)
 {
-    foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+    Application.Idle += (_, _) =>
     {
-        var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form);
-        Console.WriteLine($"[MessageBox] {form.Text}: {text}");
-        form.Close();
-    }
-};
+        foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+        {
+            var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form);
+            Console.WriteLine($"[MessageBox] {form.Text}: {text}");
+            form.Close();
+        }
+    };
+}
 var groups = new List<(string Title, List<(string Name, string Text, string AssemblyPath, string ClassName)> Buttons)>();
 Action shutdown;
 
