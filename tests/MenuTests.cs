@@ -1,6 +1,7 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using TelnoFen.Revit.Documentation;
+using TelnoFen.Revit.Documentation.Commands.AddModifyElements;
 using TelnoFen.Revit.Documentation.Core;
 using TelnoFen.Revit.Documentation.Menu;
 using TelnoFen.Revit.Documentation.UI.ViewModels;
@@ -43,8 +44,9 @@ public class MenuTests
     }
 
     [Fact]
-    public void AssemblyViewsMenuRunsTheAssemblyToolsAndOpensManageAssembliesOnceWhileItIsOpen()
+    public void AssemblyViewsMenuRunsTheAssemblyTools()
     {
+        CloseManageAssemblies();
         using var menu = new AssemblyViewsViewModel(new FramingSettingsPathsInjector()) { MyOpenAsyncView = new OpenAsyncCollapsableSubView() };
 
         Assert.Equal([
@@ -66,7 +68,22 @@ public class MenuTests
             "cTransferStandards 1 cTransferProjectStandarts: P SmartAssemblies",
             "cTransferAnnotations 1 cLoadAnnotationSymbols: P SmartAssemblies",
             "cDynamicAssembliesUpdate 1 cShowToolConfig: P SmartAssemblies"], RunEachEntry(menu));
-        Assert.Empty(Session.Output(() => menu.ManageAssemblies(Session.UiApp())));
+    }
+
+    /// <summary>Marks the one management view as closed, as closing its window does.</summary>
+    private static void CloseManageAssemblies() => new ManageAssembliesAsyncVM(null).Dispose();
+
+    [Fact]
+    public void ManageAssembliesOpensItsSubViewOnceWhileItIsOpen()
+    {
+        CloseManageAssemblies();
+        string message = null;
+        var data = new ExternalCommandData { Application = Session.UiApp() };
+
+        string output = Session.Output(() => new cAssemblyViewsMainView().Execute(data, ref message, new ElementSet()), "8\n8\n\n");
+
+        Assert.Single(output.Split('\n'), line => line.StartsWith("Sub view opened: ManageAssembliesAsyncVM"));
+        CloseManageAssemblies();
     }
 
     [Fact]
