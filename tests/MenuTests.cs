@@ -1,3 +1,5 @@
+using System.Collections;
+using System.Resources;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using TelnoFen.Revit.Documentation;
@@ -12,6 +14,20 @@ public class MenuTests
 {
     private static readonly string SettingsRoot = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "TelnoFen/Library/Settings/");
 
+    /// <summary>The names of the built add-in's WPF resources, in lower case as they are stored.</summary>
+    private static readonly HashSet<string> AddInResources = ReadAddInResources();
+
+    private static HashSet<string> ReadAddInResources()
+    {
+        var addIn = typeof(ViewsViewModel).Assembly;
+        using var reader = new ResourceReader(addIn.GetManifestResourceStream(addIn.GetName().Name + ".g.resources"));
+        return new HashSet<string>(reader.Cast<DictionaryEntry>().Select(entry => (string)entry.Key));
+    }
+
+    /// <summary>Fails unless the image that the pack URI names is a resource of the add-in.</summary>
+    private static void AssertIsAddInResource(string uri) =>
+        Assert.Contains(uri.Substring(uri.IndexOf(";component/") + ";component/".Length).ToLowerInvariant(), AddInResources);
+
     /// <summary>
     /// Each entry as "text group report folder": what running it reported, and the tool settings
     /// folder it published ("-" for none).
@@ -21,6 +37,9 @@ public class MenuTests
         var entries = new List<string>();
         foreach (var action in menu.CreateTaskActions())
         {
+            AssertIsAddInResource(action.Icon);
+            if (action.Tooltip.Image != null)
+                AssertIsAddInResource(action.Tooltip.Image);
             AppDomain.CurrentDomain.SetData(FramingSettingsPathsInjector.ToolSettingsPathKey, null);
             string report = Session.Output(() => action.Action(uiApp ?? Session.UiApp()));
             var published = (string)AppDomain.CurrentDomain.GetData(FramingSettingsPathsInjector.ToolSettingsPathKey);
@@ -138,10 +157,10 @@ public class MenuTests
         try
         {
             CurrentPackage.InstalledPackage.Language = "ru";
-            var images = entries.CreateTaskActions().Select(action => action.Tooltip.Image).Where(image => image != null)
-                .Select(Path.GetFileNameWithoutExtension);
+            var images = entries.CreateTaskActions().Select(action => action.Tooltip.Image).Where(image => image != null).ToList();
 
-            Assert.Equal(["Sort_GridsRU", "Element_Numbering", "Sort_Mark_Z", "Sort_Mark_XY", "Swing_DirectionRU", "FlipMirror_OrientationRU", "OrientationRU"], images);
+            Assert.Equal(["Sort_GridsRU", "Element_Numbering", "Sort_Mark_Z", "Sort_Mark_XY", "Swing_DirectionRU", "FlipMirror_OrientationRU", "OrientationRU"], images.Select(Path.GetFileNameWithoutExtension));
+            images.ForEach(AssertIsAddInResource);
         }
         finally
         {
