@@ -56,8 +56,8 @@ namespace TelnoFen.Revit.Documentation.UI.ViewModels
         /// </summary>
         IEnumerable<TaskAction> IMovableMenuViewMainVM.CreateTaskActions()
         {
-            // The first two entries use 32-pixel icons, so they are paired with "32"; the rest use
-            // 16-pixel icons with "16".
+            // The first two entries and ManageAssemblies use 32-pixel icons, so they are paired with
+            // "32"; the rest use 16-pixel icons with "16".
             yield return new TaskAction(CreateAssemblies, Localization.GetString("CreateAssemblies"), "0", new CustomTooltip(Localization.GetString("CreateAssemblies"), Localization.GetString("CreateAssembliesTooltip")), "pack://application:,,,/TelnoFen.Revit.Documentation;component/Resources/Icons/2AssemblyViews/1._Create_Assemblies32.png", "32"
                 );
 
