@@ -30,7 +30,7 @@ public class StartUp : IExternalApplication
 
         CreateMenu.Create(application);
 
-        WpfStylesPreload wpfStylesLoader = new WpfStylesPreload();
+        new WpfStylesPreload();
 
         PrimarySecondaryAssemlySystemInitalization.InitPrimarySecondaryAssemblySystem(application);
 

@@ -129,9 +129,7 @@ namespace TelnoFen.Revit.Documentation.UI.ViewModels
         /// </summary>
         public void CreateAssemblies(UIApplication uiApp)
         {
-#pragma warning disable IDE0059
-            Result c = new cCreateAssembly().Start(uiApp,
-#pragma warning restore IDE0059
+            new cCreateAssembly().Start(uiApp,
              _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
@@ -148,39 +146,29 @@ namespace TelnoFen.Revit.Documentation.UI.ViewModels
 
         public void UpdateAssemblies(UIApplication uiApp)
         {
-#pragma warning disable IDE0059
-            Result c = new cUpdateAssembly().Start(uiApp,
-#pragma warning restore IDE0059
+            new cUpdateAssembly().Start(uiApp,
              _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
         public void UpdateAssembliesPartially(UIApplication uiApp)
         {
-#pragma warning disable IDE0059
-            Result c = new cUpdateAssembliesPartially().Start(uiApp,
-#pragma warning restore IDE0059
+            new cUpdateAssembliesPartially().Start(uiApp,
              _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
         public void UpdateBySDC(UIApplication uiApp)
         {
-#pragma warning disable IDE0059
-            Result c = new cUpdateByDefaultConfiguration().Start(uiApp,
-#pragma warning restore IDE0059
+            new cUpdateByDefaultConfiguration().Start(uiApp,
              _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
         public void RecalculateAssemblies(UIApplication uiApp)
         {
-#pragma warning disable IDE0059
-            Result c = new cUpdateRecalculate().Start(uiApp,
-#pragma warning restore IDE0059
+            new cUpdateRecalculate().Start(uiApp,
              _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
         public void AutoCreateAssemblies(UIApplication uiApp)
         {
-#pragma warning disable IDE0059
-            Result c = new cAutoCreateAssembly().Start(uiApp,
-#pragma warning restore IDE0059
+            new cAutoCreateAssembly().Start(uiApp,
              _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
@@ -193,39 +181,29 @@ namespace TelnoFen.Revit.Documentation.UI.ViewModels
             if (ManageAssembliesAsyncVM.Disposed)
             {
                 ManageAssembliesAsyncVM managementVM = new(uiApp);
-                #pragma warning disable IDE0059
                 // MyOpenAsyncView is set by the creator of this view model.
-                Result c = MyOpenAsyncView.Start(uiApp, managementVM);
-                #pragma warning restore IDE0059
+                MyOpenAsyncView.Start(uiApp, managementVM);
             }
         }
 
         public void ModifySDCByInstance(UIApplication uiApp)
         {
-#pragma warning disable IDE0059
-            Result c = new cModifyByInstance().Start(uiApp,
-#pragma warning restore IDE0059
+            new cModifyByInstance().Start(uiApp,
              _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
         public void SaveSDCFromAssembly(UIApplication uiApp)
         {
-#pragma warning disable IDE0059
-            Result c = new cSaveConfigurationFromAssembly().Start(uiApp,
-#pragma warning restore IDE0059
+            new cSaveConfigurationFromAssembly().Start(uiApp,
              _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
         public void EditConfiguration(UIApplication uiApp)
         {
-#pragma warning disable IDE0059
-            Result c = new cOpenAssInstanceConfig().Start(uiApp,
-#pragma warning restore IDE0059
+            new cOpenAssInstanceConfig().Start(uiApp,
              _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
         public void ChangeConfiguration(UIApplication uiApp)
         {
-#pragma warning disable IDE0059
-            Result c = new cChangeWDCTo().Start(uiApp,
-#pragma warning restore IDE0059
+            new cChangeWDCTo().Start(uiApp,
              _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
         public void Disassemble(UIApplication uiApp)
@@ -235,43 +213,33 @@ namespace TelnoFen.Revit.Documentation.UI.ViewModels
 
         public void OpenSheetForSelectedAssembly(UIApplication uiApp)
         {
-#pragma warning disable IDE0059
-            Result c = new cOpenAssemblySheetView().Start(uiApp,
-#pragma warning restore IDE0059
+            new cOpenAssemblySheetView().Start(uiApp,
              _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
 
         public void cTemplateProjectLocation(UIApplication uiApp)
         {
-#pragma warning disable IDE0059
-            Result c = new cRevitTemplateFilePathConfiguration().Start(uiApp,
-#pragma warning restore IDE0059
+            new cRevitTemplateFilePathConfiguration().Start(uiApp,
              _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
         public void cTransferStandards(UIApplication uiApp)
         {
-#pragma warning disable IDE0059
-            Result c = new cTransferProjectStandarts().Start(uiApp,
-#pragma warning restore IDE0059
+            new cTransferProjectStandarts().Start(uiApp,
              _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
 
         public void cTransferAnnotations(UIApplication uiApp)
         {
-#pragma warning disable IDE0059
-            Result c = new cLoadAnnotationSymbols().Start(uiApp,
-#pragma warning restore IDE0059
+            new cLoadAnnotationSymbols().Start(uiApp,
              _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
         public void cDynamicAssembliesUpdate(UIApplication uiApp)
         {
-#pragma warning disable IDE0059
-            Result c = new cShowToolConfig().Start(uiApp,
-#pragma warning restore IDE0059
+            new cShowToolConfig().Start(uiApp,
              _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 

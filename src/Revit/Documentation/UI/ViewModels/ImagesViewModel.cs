@@ -64,9 +64,7 @@ namespace TelnoFen.Revit.Documentation.UI.ViewModels
 
         public void CreateRebarImages(UIApplication uiApp)
         {
-#pragma warning disable IDE0059
-            Result c = new cGenerateProjectRebarImages().Start(uiApp,
-#pragma warning restore IDE0059
+            new cGenerateProjectRebarImages().Start(uiApp,
              _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
@@ -77,17 +75,13 @@ namespace TelnoFen.Revit.Documentation.UI.ViewModels
 
         public void RebarImagesForSelected(UIApplication uiApp)
         {
-#pragma warning disable IDE0059
-            Result c = new cGenerateSelectedRebarImage().Start(uiApp,
-#pragma warning restore IDE0059
+            new cGenerateSelectedRebarImage().Start(uiApp,
              _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
         public void RebarImagesByHost(UIApplication uiApp)
         {
-#pragma warning disable IDE0059
-            Result c = new cGenerateHostRebarImages().Start(uiApp,
-#pragma warning restore IDE0059
+            new cGenerateHostRebarImages().Start(uiApp,
              _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
         #endregion
@@ -98,9 +92,7 @@ namespace TelnoFen.Revit.Documentation.UI.ViewModels
         /// </summary>
         public void QRBarcodeGenerator(UIApplication uiApp)
         {
-#pragma warning disable IDE0059
-            Result c = new cQrBarcodeGenerator().Start(uiApp,
-#pragma warning restore IDE0059
+            new cQrBarcodeGenerator().Start(uiApp,
              _framingSettingsPathsInjectorCLT.SetSortMarkToolSettingsPath);
         }
 
@@ -110,9 +102,7 @@ namespace TelnoFen.Revit.Documentation.UI.ViewModels
         /// </summary>
         public void ImagesSaveLocation(UIApplication uiApp)
         {
-#pragma warning disable IDE0059
-            Result c = new cImagesConfigurationFilesLocation.ConfigureImagesPaths().Start(uiApp);
-#pragma warning restore IDE0059
+            new cImagesConfigurationFilesLocation.ConfigureImagesPaths().Start(uiApp);
         }
 
     }

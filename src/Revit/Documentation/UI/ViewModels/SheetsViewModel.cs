@@ -72,7 +72,7 @@ namespace TelnoFen.Revit.Documentation.UI.ViewModels
 		public void DistributeViewsOnSheet(UIApplication uiApp)
 		{
 			_framingSettingsPathsInjectorCLT.SetCommonToolSettings();
-			var result = new cPlaceSheet().Start(uiApp);
+			new cPlaceSheet().Start(uiApp);
 		}
 
 		public void DistributeViewsOnSheetConfiguration(UIApplication uiApp)

@@ -50,21 +50,19 @@ namespace TelnoFen.Revit.Documentation.UI.ViewModels
 			yield return new TaskAction(ViewsConfiguration, Localization.GetString("ViewsConfiguration"), "0", new CustomTooltip(Localization.GetString("ViewsConfiguration"), Localization.GetString("ViewsConfigurationTooltip")), "pack://application:,,,/TelnoFen.Revit.Documentation;component/Resources/Icons/1Views/3._View_Configurations32.png", "32");
 			yield return new TaskAction(UpdateSingleElementViews, Localization.GetString("UpdateSingleElementViews"), "0", new CustomTooltip(Localization.GetString("UpdateSingleElementViews"), Localization.GetString("UpdateSingleElementViewsTooltip")), "pack://application:,,,/TelnoFen.Revit.Documentation;component/Resources/Icons/1Views/4._Update_Single-Element_Views16.png", "16");
 			yield return new TaskAction(UpdateMultiElementViews, Localization.GetString("UpdateMultiElementViews"), "0", new CustomTooltip(Localization.GetString("UpdateMultiElementViews"), Localization.GetString("UpdateMultiElementViewsTooltip")), "pack://application:,,,/TelnoFen.Revit.Documentation;component/Resources/Icons/1Views/5._Update_Multi-Element_Views16.png", "16");
-			string header = Localization.GetString("DeleteSingleElementViews");
-			string tooltip = Localization.GetString("DeleteSingleElementViewsTooltip");
-			yield return new TaskAction(DeleteSingleElementViews, Localization.GetString("DeleteSingleElementViews"), "0", new CustomTooltip(header, tooltip), "pack://application:,,,/TelnoFen.Revit.Documentation;component/Resources/Icons/1Views/6._Delete_Single-Element_Views16.png", "16");
+			yield return new TaskAction(DeleteSingleElementViews, Localization.GetString("DeleteSingleElementViews"), "0", new CustomTooltip(Localization.GetString("DeleteSingleElementViews"), Localization.GetString("DeleteSingleElementViewsTooltip")), "pack://application:,,,/TelnoFen.Revit.Documentation;component/Resources/Icons/1Views/6._Delete_Single-Element_Views16.png", "16");
 		}
 
 		public void CreateSingleElementViews(UIApplication uiApp)
 		{
 			_framingSettingsPathsInjectorCLT.SetSmartViewsToolSettingsPath();
-			var result = new SmartViewsGenerate(false).Start(uiApp);
+			new SmartViewsGenerate(false).Start(uiApp);
 		}
 
 		public void CreateMultiElementViews(UIApplication uiApp)
 		{
 			_framingSettingsPathsInjectorCLT.SetSmartViewsToolSettingsPath();
-			var result = new SmartViewsGenerate(true).Start(uiApp);
+			new SmartViewsGenerate(true).Start(uiApp);
 		}
 
 		public void ViewsConfiguration(UIApplication uiApp)
@@ -74,19 +72,19 @@ namespace TelnoFen.Revit.Documentation.UI.ViewModels
 		public void UpdateSingleElementViews(UIApplication uiApp)
 		{
 			_framingSettingsPathsInjectorCLT.SetSmartViewsToolSettingsPath();
-			var result = new SmartViewsUpdate(false).Start(uiApp);
+			new SmartViewsUpdate(false).Start(uiApp);
 		}
 
 		public void UpdateMultiElementViews(UIApplication uiApp)
 		{
 			_framingSettingsPathsInjectorCLT.SetSmartViewsToolSettingsPath();
-			var result = new SmartViewsUpdate(true).Start(uiApp);
+			new SmartViewsUpdate(true).Start(uiApp);
 		}
 
 		public void DeleteSingleElementViews(UIApplication uiApp)
 		{
 			_framingSettingsPathsInjectorCLT.SetSmartViewsToolSettingsPath();
-			var result = new cDeleteViews().Start(uiApp);
+			new cDeleteViews().Start(uiApp);
 		}
 
 		private static bool _disposed = true;
