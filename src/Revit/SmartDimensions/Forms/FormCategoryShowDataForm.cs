@@ -10,7 +10,7 @@ public partial class FormCategoryShowDataForm : System.Windows.Forms.Form
     /// Forwards one wall's data to GetWallEndsOrConnectingWallsOuterFaces, which gathers the wall
     /// ends or connecting walls' outer faces as dimension references.
     /// </summary>
-    private void TryDoSomething(
+    private void GetTheOneWallEndsOrConnectingWallsOuterFaces(
         Wall? theOneWall,
         List<Wall> joinedWalls,
         DimensionedElement? dimTheOneWall,
