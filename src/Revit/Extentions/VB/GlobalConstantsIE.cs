@@ -19,25 +19,25 @@ namespace TelnoFen.Revit.Extentions.VB;
 /// </summary>
 public class GlobalConstantsIE
 {
-    // 'Version Number of the File
+    // Version Number of the File
     internal const string RulesConfigurationChangesVersion = "1.1";
 
-    // 'File Name
+    // File Name
     internal const string RulesConfigurationFileName = "_RulesConfiguration.xml";
 
-    // 'Changes File Name
+    // Changes File Name
     internal const string RulesConfigurationChangesFileName = "_RulesConfigurationChanges.xml";
 
-    // 'Element Grouping Room Number
+    // Element Grouping Room Number
     internal const string ElementGroupingRoomNumber = "RoomNumber";
 
-    // 'Room Power ParameterName
+    // Room Power ParameterName
     internal const string RoomPowerParameterName = "Design Heating Load";
 
-    // 'Element Type Power ParameterName
+    // Element Type Power ParameterName
     internal const string ElementTypePowerParameterName = "Power";
 
-    // 'Connection Type (V or H) Parameter Name
+    // Connection Type (V or H) Parameter Name
     public const string ConnectionType_RuleParameterName = "ConnectionType";
     /// <summary>
     /// Vertical value of the ConnectionType rule parameter, the V in "V or H".
@@ -48,55 +48,55 @@ public class GlobalConstantsIE
     /// </summary>
     internal const string ConnectionType_H_RuleParameterName = "H";
 
-    // 'Element Connection Direction
+    // Element Connection Direction
     internal const string ConnectionDirection_RuleParameterName = "ConnectionDirection";
 
-    // 'Element Connect To Category
+    // Element Connect To Category
     internal const string Connect2Category_RuleParameterName = "Connect2Category";
 
-    // 'Element Intersection Category
+    // Element Intersection Category
     internal const string IntersectionCategory_RuleParameterName = "IntersectionCategory";
 
-    // 'Element Intersection Family Type
+    // Element Intersection Family Type
     internal const string IntersectionFamilyType_RuleParameterName = "IntersectionFamilyType";
 
-    // 'Element IntersectionMaxDistance
+    // Element IntersectionMaxDistance
     internal const string IntersectionMaxDistance_RuleParameterName = "IntersectionMaxDistance";
 
-    // 'Show Extra Parameters (Dim Hanger and Datum) in the Element parameters or not
+    // Show Extra Parameters (Dim Hanger and Datum) in the Element parameters or not
     internal static bool ShowAdditionalParameters = true;
 
-    // 'HostID Parameter (used in smart hangers to mark the parent element)
+    // HostID Parameter (used in smart hangers to mark the parent element)
     internal const string HostID = "HostID";
 
-    // 'Beam Detail Type (used in smart hangers to mark the elemet as supported twin beams)
+    // Beam Detail Type (used in smart hangers to mark the elemet as supported twin beams)
     internal const string BeamDetailType = "Beam Detail Type";
 
-    // ' Indicates if the parameters apply rules in Smart Bracket
+    // Indicates if the parameters apply rules in Smart Bracket
     internal static bool IsSmartHangers = false;
 
-    // 'H3 (Used in some rules for spreader)
+    // H3 (Used in some rules for spreader)
     internal const string H3 = "H3";
 
-    // 'Column Detail Type (used in smart hangers to mark the elemet as supported twin columns)
+    // Column Detail Type (used in smart hangers to mark the elemet as supported twin columns)
     internal const string ColumnDetailType = "Column Detail Type";
 
-    // 'DistanceTo Parameter Name
+    // DistanceTo Parameter Name
     internal const string DistanceTo_ParameterName = "Distance To";
 
-    // 'ConnectionRotation Parameter Name (used for hanger with spreder)
+    // ConnectionRotation Parameter Name (used for hanger with spreder)
     internal const string ConnectionRotation_ParameterName = "Connection Rotation";
 
-    // 'AllowVerticalElementsInHorizontalFaceInsert
+    // AllowVerticalElementsInHorizontalFaceInsert
     internal const bool AllowVerticalElementsInHorizontalFaceInsert = true;
 
-    // 'AllowVerticalElementsInSplit
+    // AllowVerticalElementsInSplit
     internal const bool AllowVerticalElementsInSplit = true;
 
     // Rule parameter table field name
     internal const string Rule_FieldName = "Rule";
 
-    // 'SmartHangersRulesOrder
+    // SmartHangersRulesOrder
     internal static System.Collections.Generic.List<string> SmartHangersRulesOrder = new System.Collections.Generic.List<string>()
         {
             "LayoutRule",
@@ -105,7 +105,7 @@ public class GlobalConstantsIE
             "SEExtension",
             "SEExtensionOption",
             "Offset",
-            // ' ---------- Smart hanger -------------
+            // ---------- Smart hanger -------------
             ConnectionType_RuleParameterName,
             ConnectionDirection_RuleParameterName,
             Connect2Category_RuleParameterName,
