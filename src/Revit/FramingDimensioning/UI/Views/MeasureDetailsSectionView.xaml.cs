@@ -3,7 +3,7 @@ using System.Windows.Controls;
 namespace TelnoFen.Revit.FramingDimensioning.UI.Views;
 
 /// <summary>
-/// Interaction logic for MeasurementDetailsView.xaml
+/// Interaction logic for MeasureDetailsSectionView.xaml
 /// </summary>
 public partial class MeasureDetailsSectionView : UserControl
 {
